@@ -2,7 +2,6 @@ using System.Net.Http;
 using Google.Protobuf;
 using Grpc.Core;
 using Grpc.Net.Client;
-using Dravonix.Sdk.Core.Abstractions;
 using Dravonix.Sdk.Streaming.Rpc;
 
 namespace Dravonix.Sdk.Streaming.Client;
@@ -13,7 +12,7 @@ namespace Dravonix.Sdk.Streaming.Client;
 /// </summary>
 public class EventsStreamClient : IAsyncDisposable
 {
-    private readonly EventsStream.EventsStreamClient _client;
+    private readonly EventStreamingService.EventStreamingServiceClient _client;
     private readonly GrpcChannel _channel;
     private readonly HttpClient _httpClient;
     private readonly bool _ownsHttpClient;
@@ -21,7 +20,7 @@ public class EventsStreamClient : IAsyncDisposable
     /// <summary>
     /// Returns the underlying generated gRPC client for direct API access.
     /// </summary>
-    public EventsStream.EventsStreamClient RawClient => _client;
+    public EventStreamingService.EventStreamingServiceClient RawClient => _client;
 
     /// <summary>
     /// Initializes a new events stream client connected to the specified server address.
@@ -45,7 +44,7 @@ public class EventsStreamClient : IAsyncDisposable
         // This client created the HttpClient, so DisposeAsync disposes it.
         _ownsHttpClient = true;
         _channel = GrpcChannel.ForAddress(serverAddress, new GrpcChannelOptions { HttpClient = _httpClient });
-        _client = new EventsStream.EventsStreamClient(_channel);
+        _client = new EventStreamingService.EventStreamingServiceClient(_channel);
     }
 
     /// <summary>
@@ -72,7 +71,7 @@ public class EventsStreamClient : IAsyncDisposable
         // HttpClient open for other users.
         _ownsHttpClient = false;
         _channel = GrpcChannel.ForAddress(serverAddress, new GrpcChannelOptions { HttpClient = httpClient });
-        _client = new EventsStream.EventsStreamClient(_channel);
+        _client = new EventStreamingService.EventStreamingServiceClient(_channel);
     }
 
     /// <summary>

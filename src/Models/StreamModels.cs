@@ -142,3 +142,78 @@ public sealed class StreamDescriptor
     /// </summary>
     public DateTime CreatedAt { get; set; }
 }
+
+/// <summary>
+/// A message read from a stream by a consumer-group subscription.
+/// </summary>
+public sealed class ConsumedMessage
+{
+    public string MessageId { get; set; } = string.Empty;
+
+    public long Offset { get; set; }
+
+    public string? Key { get; set; }
+
+    public string Payload { get; set; } = string.Empty;
+
+    public Dictionary<string, string>? Headers { get; set; }
+
+    public DateTime Timestamp { get; set; }
+}
+
+/// <summary>
+/// Options controlling a nack call.
+/// </summary>
+public sealed class NackOptions
+{
+    /// <summary>Why the message was rejected; kept with it in the dead-letter list.</summary>
+    public string? Reason { get; set; }
+}
+
+/// <summary>
+/// Inclusive range of offsets to replay. A <c>null</c> <see cref="ToOffset"/> replays to the end.
+/// </summary>
+public sealed class OffsetRange
+{
+    public long FromOffset { get; set; }
+
+    public long? ToOffset { get; set; }
+}
+
+/// <summary>
+/// How far a consumer group trails the end of a stream.
+/// </summary>
+public sealed class ConsumerGroupLag
+{
+    public string StreamId { get; set; } = string.Empty;
+
+    public string ConsumerGroup { get; set; } = string.Empty;
+
+    public long CommittedOffset { get; set; }
+
+    public long LatestOffset { get; set; }
+
+    public long Lag { get; set; }
+}
+
+/// <summary>
+/// A consumer group of a stream, with its subscription count and committed offset.
+/// </summary>
+public sealed class ConsumerGroupInfo
+{
+    public string ConsumerGroup { get; set; } = string.Empty;
+
+    public int Subscriptions { get; set; }
+
+    public long CommittedOffset { get; set; }
+}
+
+/// <summary>
+/// Delivery guarantee a stream advertises.
+/// </summary>
+public enum DeliveryClass
+{
+    AtLeastOnce,
+    AtMostOnce,
+    ExactlyOnce
+}
