@@ -1,4 +1,6 @@
 // Stand-in for the Dravonix server (see README): the in-memory event store behind the events API.
+using System.Threading.Channels;
+
 namespace StreamingServer;
 
 /// <summary>A stored event.</summary>
@@ -21,6 +23,7 @@ public sealed class EventStore
 {
     private readonly object _gate = new();
     private readonly List<StoredEvent> _events = [];
+    private readonly List<ChannelWriter<StoredEvent>> _listeners = [];
     private long _sequence;
 
     /// <summary>
@@ -44,8 +47,32 @@ public sealed class EventStore
                 new Dictionary<string, string>(metadata ?? new Dictionary<string, string>()),
                 ttlDays, DateTime.UtcNow, ++_sequence, 1);
             _events.Add(stored);
+            _listeners.ForEach(listener => listener.TryWrite(stored));
             return (stored, false);
         }
+    }
+
+    /// <summary>
+    /// Every event stored from now on, until <paramref name="cancellationToken"/> is cancelled.
+    /// </summary>
+    public ChannelReader<StoredEvent> Listen(CancellationToken cancellationToken)
+    {
+        var channel = Channel.CreateUnbounded<StoredEvent>();
+        lock (_gate)
+        {
+            _listeners.Add(channel.Writer);
+        }
+
+        cancellationToken.Register(() =>
+        {
+            lock (_gate)
+            {
+                _listeners.Remove(channel.Writer);
+            }
+
+            channel.Writer.TryComplete();
+        });
+        return channel.Reader;
     }
 
     /// <summary>

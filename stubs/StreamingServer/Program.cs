@@ -1,17 +1,27 @@
-// Stand-in for the Dravonix server (see README): an in-memory host for the REST API the SDK calls.
-// Every request needs a bearer token, but any token is taken, since sign-in is not rebuilt here.
+// Stand-in for the Dravonix server (see README): an in-memory host for the REST API, the SignalR hub
+// and the gRPC service the SDK calls. REST and the hub listen on Urls (HTTP/1.1); gRPC without TLS
+// needs HTTP/2 only, so it listens on a second endpoint, GrpcUrl.
+// Every request under /api (REST and the hub) needs a bearer token, but any token is taken, since
+// sign-in is not rebuilt here. gRPC is not under /api: the SDK's EventsStreamClient sends no token.
 using StreamingServer;
 
 var builder = WebApplication.CreateBuilder(args);
+builder.Configuration["Kestrel:Endpoints:Rest:Url"] = builder.Configuration["Urls"];
+builder.Configuration["Kestrel:Endpoints:Rest:Protocols"] = "Http1";
+builder.Configuration["Kestrel:Endpoints:Grpc:Url"] = builder.Configuration["GrpcUrl"];
+builder.Configuration["Kestrel:Endpoints:Grpc:Protocols"] = "Http2";
 builder.Services.AddSingleton<EventStore>();
 builder.Services.AddSingleton<StreamBroker>();
+builder.Services.AddSignalR();
+builder.Services.AddGrpc();
 
 var app = builder.Build();
 
 app.Use(async (context, next) =>
 {
     var authorization = context.Request.Headers.Authorization.ToString();
-    if (!authorization.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) || authorization.Length <= "Bearer ".Length)
+    var hasToken = authorization.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) && authorization.Length > "Bearer ".Length;
+    if (!hasToken && context.Request.Path.StartsWithSegments("/api"))
     {
         await Results.Json(new { code = "UNAUTHORIZED", message = "A bearer token is required." }, statusCode: StatusCodes.Status401Unauthorized).ExecuteAsync(context);
         return;
@@ -26,6 +36,9 @@ app.Use(async (context, next) =>
         await Results.Json(new { code = ex.Code, message = ex.Message }, statusCode: ex.Status).ExecuteAsync(context);
     }
 });
+
+app.MapHub<EventHub>("/api/v1/events/hub");
+app.MapGrpcService<EventStreamingGrpcService>();
 
 var events = app.MapGroup("/api/v1/events");
 events.MapPost("publish", (PublishEventBody body, EventStore store) =>

@@ -9,7 +9,7 @@ namespace Dravonix.Sdk.Streaming.Tests;
 /// <summary>The stand-in server in process, and the SDK joined to it as a caller joins it.</summary>
 public sealed class StandIn : WebApplicationFactory<Program>, IDravonixAccessTokenProvider
 {
-    public DravonixSdkOptions Options => new() { BaseUrl = Server.BaseAddress.ToString(), ApplicationId = "tests" };
+    public DravonixSdkOptions Options => new() { BaseUrl = Server.BaseAddress.ToString().TrimEnd('/'), ApplicationId = "tests" };
 
     public Task<string> GetAccessTokenAsync(CancellationToken cancellationToken = default) => Task.FromResult("test-token");
 
