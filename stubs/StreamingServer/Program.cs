@@ -21,14 +21,13 @@ app.Use(async (context, next) =>
 {
     var authorization = context.Request.Headers.Authorization.ToString();
     var hasToken = authorization.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) && authorization.Length > "Bearer ".Length;
-    if (!hasToken && context.Request.Path.StartsWithSegments("/api"))
-    {
-        await Results.Json(new { code = "UNAUTHORIZED", message = "A bearer token is required." }, statusCode: StatusCodes.Status401Unauthorized).ExecuteAsync(context);
-        return;
-    }
-
     try
     {
+        if (!hasToken && context.Request.Path.StartsWithSegments("/api"))
+        {
+            throw new StandInException(StatusCodes.Status401Unauthorized, "UNAUTHORIZED", "A bearer token is required.");
+        }
+
         await next(context);
     }
     catch (StandInException ex)
@@ -46,14 +45,14 @@ events.MapPost("publish", (PublishEventBody body, EventStore store) =>
     var (stored, _) = store.Publish(string.Empty, body.EventType, body.SourceId, body.Payload, body.Metadata, 0, body.EventId);
     return new { stored.EventId, stored.SequenceNumber, stored.Timestamp };
 });
-events.MapGet("history", (string? eventType, int? page, int? pageSize, long? sequenceFrom, EventStore store) =>
+events.MapGet("history", (string? eventType, long? sequenceFrom, EventStore store, int page = 1, int pageSize = 100) =>
 {
-    var (found, total) = store.History(eventType, page ?? 1, pageSize ?? 100, sequenceFrom);
+    var (found, total) = store.History(eventType, page, pageSize, sequenceFrom);
     return new
     {
         Events = found.Select(e => new { e.EventId, Topic = e.EventType, e.SourceId, e.Payload, e.Metadata, e.Timestamp, e.SequenceNumber, e.Version }),
-        Page = page ?? 1,
-        PageSize = pageSize ?? 100,
+        Page = page,
+        PageSize = pageSize,
         TotalCount = total
     };
 });
