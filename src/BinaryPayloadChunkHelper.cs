@@ -17,17 +17,17 @@ public static class BinaryPayloadChunkHelper
     /// <summary>
     /// Space left for chunk data in one 4096-byte stream frame: 4096 - (16 + 22) = 4058 bytes.
     /// </summary>
-    public static readonly int MaxChunkSizeBytes = MaxQuicStreamDataBytes - (BatchFooterFixedBytes + BatchRecordEnvelopeBytes);
+    public const int MaxChunkSizeBytes = MaxQuicStreamDataBytes - (BatchFooterFixedBytes + BatchRecordEnvelopeBytes);
 
     /// <summary>
     /// Slices a binary payload into chunks for streaming, automatically calculating chunk count.
     /// </summary>
     /// <param name="payload">Payload bytes to slice.</param>
     /// <param name="streamId">Stream identifier for correlation.</param>
-    /// <param name="chunkSizeBytes">Target size of each chunk (default 1MB).</param>
+    /// <param name="chunkSizeBytes">Target size of each chunk (default <see cref="MaxChunkSizeBytes"/>).</param>
     /// <returns>List of chunks with canonical (streamId + logicalOffset + chunkIndex) ordering.</returns>
     /// <exception cref="ArgumentException">Thrown when chunks exceed max size.</exception>
-    public static IEnumerable<BinaryPayloadChunk> SliceMemoryData(ReadOnlyMemory<byte> payload, long streamId, int chunkSizeBytes = 0x100000)
+    public static IEnumerable<BinaryPayloadChunk> SliceMemoryData(ReadOnlyMemory<byte> payload, long streamId, int chunkSizeBytes = MaxChunkSizeBytes)
     {
         // Only the upper bound is checked. A chunk size of zero reaches the ceiling division below
         // and throws DivideByZeroException.
@@ -81,10 +81,10 @@ public static class BinaryPayloadChunkHelper
     /// </summary>
     /// <param name="payload">Binary payload to slice.</param>
     /// <param name="streamId">Stream identifier for correlation.</param>
-    /// <param name="chunkSizeBytes">Target size of each chunk (default 1MB).</param>
+    /// <param name="chunkSizeBytes">Target size of each chunk (default <see cref="MaxChunkSizeBytes"/>).</param>
     /// <returns>List of chunks with canonical (streamId + logicalOffset + chunkIndex) ordering.</returns>
     /// <exception cref="ArgumentException">Thrown when chunks exceed max size.</exception>
-    public static IEnumerable<BinaryPayloadChunk> SliceBinaryData(BinaryPayload payload, long streamId, int chunkSizeBytes = 0x100000)
+    public static IEnumerable<BinaryPayloadChunk> SliceBinaryData(BinaryPayload payload, long streamId, int chunkSizeBytes = MaxChunkSizeBytes)
     {
         // Wraps the array without copying; the per-chunk copy happens in SliceMemoryData.
         var memory = new ReadOnlyMemory<byte>(payload.Data);
@@ -98,13 +98,13 @@ public static class BinaryPayloadChunkHelper
     /// <param name="streamId">Stream identifier.</param>
     /// <param name="logicalOffset">Offset within the logical stream.</param>
     /// <param name="logicalLength">Number of bytes needed.</param>
-    /// <param name="chunkSizeBytes">Chunk size used for the batch (default 1MB).</param>
+    /// <param name="chunkSizeBytes">Chunk size used for the batch (default <see cref="MaxChunkSizeBytes"/>).</param>
     /// <returns>Chunk index and maximum count to request.</returns>
     public static (int ChunkIndex, int MaxCount) ComputeChunkSpan(
         long streamId,
         long logicalOffset,
         long logicalLength,
-        int chunkSizeBytes = 0x100000)
+        int chunkSizeBytes = MaxChunkSizeBytes)
     {
         if (logicalLength <= 0)
         {
@@ -148,7 +148,7 @@ public static class BinaryPayloadChunkHelper
 
         var first = list[0];
 
-        // The first chunk only sets the baseline. Its offset and index need not be zero, so a
+        // The first chunk sets the baseline. Its offset and index need not be zero, so a
         // sequence may start mid-stream.
         return list.Count == 1
             ? ValidateSingleChunk(first)
@@ -248,6 +248,11 @@ public static class BinaryPayloadChunkHelper
         var expectedOffset = first.LogicalOffset + first.ChunkSize;
         var expectedIndex = first.ChunkIndex + 1;
 
+        if (first.IsFinal)
+        {
+            ThrowValidationError("Non-final chunk 0 must have is_final=false");
+        }
+
         for (var i = 1; i < list.Count; i++)
         {
             var chunk = list[i];
@@ -267,7 +272,8 @@ public static class BinaryPayloadChunkHelper
                 ThrowValidationError($"Chunk {i} has non-sequential chunk_index (expected {expectedIndex}, got {chunk.ChunkIndex})");
             }
 
-            // Together with the next check, this allows IsFinal on the last chunk only.
+            // Together with the next check and the one on the first chunk, this allows IsFinal on the
+            // last chunk only.
             if (i == list.Count - 1 && !chunk.IsFinal)
             {
                 ThrowValidationError("Final chunk must have is_final=true");

@@ -36,10 +36,6 @@ public sealed class HubStreamSubscriptionChannel : IStreamSubscriptionChannel
         IReadOnlyList<string> topics,
         [EnumeratorCancellation] CancellationToken cancellationToken = default)
     {
-        // The token is fetched once, before the connection is built. The header lambda below
-        // captures this value for the negotiate and connect requests.
-        var token = await _tokenProvider.GetAccessTokenAsync(cancellationToken).ConfigureAwait(false);
-
         // The channel is unbounded, so TryWrite in the callbacks does not block the hub's receive
         // path. SingleWriter assumes the hub invokes the two handlers one at a time.
         var inbox = Channel.CreateUnbounded<StreamEvent>(new UnboundedChannelOptions
@@ -48,12 +44,13 @@ public sealed class HubStreamSubscriptionChannel : IStreamSubscriptionChannel
             SingleWriter = true
         });
 
-        var hub = new HubConnectionBuilder()
+        await using var hub = new HubConnectionBuilder()
             .WithUrl($"{_options.BaseUrl}/api/v1/events/hub", httpOptions =>
             {
-                // httpOptions.Headers adds the Authorization + x-application-id headers
-                // for the negotiate + connect steps.
-                httpOptions.Headers["Authorization"] = $"Bearer {token}";
+                // The token provider is asked on each negotiate, reconnects included, and its token
+                // goes with the requests of that connection; httpOptions.Headers adds the
+                // x-application-id header for the negotiate + connect steps.
+                httpOptions.AccessTokenProvider = async () => await _tokenProvider.GetAccessTokenAsync(cancellationToken).ConfigureAwait(false);
                 var appId = _options.ApplicationId;
                 if (!string.IsNullOrEmpty(appId))
                 {
@@ -80,6 +77,14 @@ public sealed class HubStreamSubscriptionChannel : IStreamSubscriptionChannel
         // a callback to land in.
         hub.On<HubEventPayload>("Event", OnEventReceived);
         hub.On<HubEventPayload>("DravonixEvent", OnCanonicalEventReceived);
+
+        // A connection that closes for good, e.g. once reconnect attempts are exhausted, ends the
+        // enumeration, with its error if it has one.
+        hub.Closed += error =>
+        {
+            inbox.Writer.TryComplete(error);
+            return Task.CompletedTask;
+        };
 
         await hub.StartAsync(cancellationToken).ConfigureAwait(false);
 
@@ -120,6 +125,10 @@ public sealed class HubStreamSubscriptionChannel : IStreamSubscriptionChannel
             }
         }
 
+        // A reconnect gives a new connection that the server knows nothing of, so the subscription
+        // is sent again on it.
+        hub.Reconnected += _ => hub.InvokeAsync<HubSubscriptionPayload>("Subscribe", eventTypes, cancellationToken);
+
         // Awaiting the invocation means a server-side rejection surfaces as an exception before
         // any event is yielded.
         var subscription = await hub.InvokeAsync<HubSubscriptionPayload>(
@@ -134,7 +143,8 @@ public sealed class HubStreamSubscriptionChannel : IStreamSubscriptionChannel
             _ = subscription;
 
             // The finally block runs when the caller stops enumerating or cancellation ends the
-            // read. The connection therefore lives only as long as the enumeration.
+            // read; the using declaration disposes the connection then, or when starting or
+            // subscribing throws. The connection therefore lives only as long as the enumeration.
             await foreach (var item in inbox.Reader.ReadAllAsync(cancellationToken).ConfigureAwait(false))
             {
                 yield return item;
@@ -143,7 +153,6 @@ public sealed class HubStreamSubscriptionChannel : IStreamSubscriptionChannel
         finally
         {
             hub.Remove(nameof(HubEventPayload));
-            await hub.DisposeAsync().ConfigureAwait(false);
         }
     }
 

@@ -20,6 +20,9 @@ public class BinaryPayloadChunkHelperTests
         Assert.Equal(3, chunks.Count);
         Assert.True(BinaryPayloadChunkHelper.ValidateChunkSequence(chunks));
         Assert.Equal(data, chunks.SelectMany(c => c.Data.ToByteArray()).ToArray());
+        var byDefault = BinaryPayloadChunkHelper.SliceMemoryData(data, streamId: 42).ToList();
+        Assert.Equal([4_058, 4_058, 1_884], byDefault.Select(c => c.ChunkSize));
+        Assert.True(BinaryPayloadChunkHelper.ValidateChunkSequence(byDefault));
     }
 
     [Fact]
@@ -27,6 +30,7 @@ public class BinaryPayloadChunkHelperTests
     {
         Assert.Equal((0, 2), BinaryPayloadChunkHelper.ComputeChunkSpan(42, 3_000, 2_000, 4_000));
         Assert.Equal((2, 1), BinaryPayloadChunkHelper.ComputeChunkSpan(42, 8_000, 2_000, 4_000));
+        Assert.Equal((1, 1), BinaryPayloadChunkHelper.ComputeChunkSpan(42, 4_058, 1_000));
         Assert.Throws<ArgumentException>(() => BinaryPayloadChunkHelper.ComputeChunkSpan(42, 0, 0, 4_000));
     }
 
@@ -41,6 +45,7 @@ public class BinaryPayloadChunkHelperTests
             chunks => chunks[2].ChunkIndex = 5,
             chunks => chunks[2].IsFinal = false,
             chunks => chunks[1].IsFinal = true,
+            chunks => chunks[0].IsFinal = true,
             chunks => chunks.RemoveRange(1, 2),
         };
 

@@ -139,13 +139,16 @@ public class InterceptorTests : IClassFixture<RedisServer>, ILogEventSink
     }
 
     [Fact]
-    public async Task Deduplicator_answers_false_for_an_unseen_event()
+    public async Task Deduplicator_flags_an_event_seen_before_and_not_an_unseen_one()
     {
         var deduplicator = new EventStreamDeduplicator();
         var streamEvent = Complete();
+        var key = new CacheKey("tenant-b", Guid.NewGuid(), 9, DateTimeOffset.UtcNow);
 
         Assert.False(await deduplicator.IsDuplicateAsync(streamEvent));
-        Assert.False(await deduplicator.OnEventStreamReceivedAsync(new CacheKey("tenant-b", Guid.NewGuid(), 9, DateTimeOffset.UtcNow)));
+        Assert.False(await deduplicator.OnEventStreamReceivedAsync(key));
+        Assert.True(await deduplicator.OnEventStreamReceivedAsync(key));
+        Assert.True(await deduplicator.IsDuplicateAsync(streamEvent));
     }
 
     [Fact]

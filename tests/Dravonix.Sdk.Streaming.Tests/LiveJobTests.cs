@@ -1,3 +1,6 @@
+using System.Collections.Concurrent;
+using System.Net;
+using Dravonix.Sdk.Core.Authentication;
 using Dravonix.Sdk.Core.Configuration;
 using Dravonix.Sdk.Streaming.Client;
 using Dravonix.Sdk.Streaming.Models;
@@ -29,6 +32,28 @@ public class LiveJobTests(StandIn standIn) : IClassFixture<StandIn>
         return subscription;
     }
 
+    /// <summary>Publishes until the subscription yields one of the events published here.</summary>
+    private static async Task ReceiveOwnAsync(IAsyncEnumerator<StreamEvent> subscription, Func<Task<string>> publish, CancellationToken cancellationToken)
+    {
+        var published = new HashSet<string>();
+        var next = subscription.MoveNextAsync().AsTask();
+        while (true)
+        {
+            published.Add(await publish());
+            await Task.WhenAny(next, Task.Delay(200, cancellationToken));
+            if (next.IsCompleted)
+            {
+                Assert.True(await next);
+                if (published.Contains(subscription.Current.EventId))
+                {
+                    return;
+                }
+
+                next = subscription.MoveNextAsync().AsTask();
+            }
+        }
+    }
+
     [Fact]
     public async Task Hub_subscription_receives_device_events_and_not_sensor_data()
     {
@@ -50,6 +75,81 @@ public class LiveJobTests(StandIn standIn) : IClassFixture<StandIn>
         var received = subscription.Current;
         Assert.Equal(("device-8", "{\"on\":true}", device.SequenceNumber, 1), (received.SourceId, received.Payload, received.SequenceNumber, received.Version));
         timeout.Cancel();
+    }
+
+    [Fact]
+    public async Task Hub_subscription_survives_a_dropped_connection_with_a_fresh_token()
+    {
+        var wire = new HubWire(standIn);
+        var client = Client(new HubStreamSubscriptionChannelFactory(standIn.Options, new CountingTokens(), wire.Create));
+        async Task<string> Publish() => (await client.PublishAsync(new PublishEventRequest { Topic = nameof(StreamTopics.AlarmRaised), Payload = "{}" })).EventId;
+        using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(30));
+        await using var subscription = await SubscribedAsync(client, ["alarm"], Publish, timeout.Token);
+
+        var dropped = 0;
+        wire.Answer = request => request.Method == HttpMethod.Get && Interlocked.Exchange(ref dropped, 1) == 0 ? throw new HttpRequestException("The network dropped.") : null;
+        while (Volatile.Read(ref dropped) == 0)
+        {
+            await Publish();
+            await Task.Delay(100, timeout.Token);
+        }
+
+        await ReceiveOwnAsync(subscription, Publish, timeout.Token);
+        Assert.NotEqual(wire.Requests.First().Token, wire.Requests.Last().Token);
+        timeout.Cancel();
+    }
+
+    [Fact]
+    public async Task Hub_subscription_ends_when_the_server_closes_the_connection()
+    {
+        var wire = new HubWire(standIn);
+        var client = Client(new HubStreamSubscriptionChannelFactory(standIn.Options, standIn, wire.Create));
+        async Task<string> Publish() => (await client.PublishAsync(new PublishEventRequest { Topic = nameof(StreamTopics.AlarmRaised), Payload = "{}" })).EventId;
+        using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(30));
+        await using var subscription = await SubscribedAsync(client, ["alarm"], Publish, timeout.Token);
+
+        // The next poll answers a close message that allows no reconnect, as a server closing
+        // the connection for good sends.
+        var closed = 0;
+        wire.Answer = request => request.Method == HttpMethod.Get && Interlocked.Exchange(ref closed, 1) == 0
+            ? new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent("{\"type\":7}\u001e") }
+            : null;
+        var ended = Task.Run(async () =>
+        {
+            while (await subscription.MoveNextAsync())
+            {
+            }
+        });
+        while (!ended.IsCompleted)
+        {
+            await Publish();
+            await Task.WhenAny(ended, Task.Delay(200, timeout.Token));
+        }
+
+        await ended;
+    }
+
+    [Fact]
+    public async Task Hub_connection_is_closed_when_subscribing_is_cancelled()
+    {
+        var wire = new HubWire(standIn);
+        var client = Client(new HubStreamSubscriptionChannelFactory(standIn.Options, standIn, wire.Create));
+        using var cancel = new CancellationTokenSource(TimeSpan.FromSeconds(30));
+        var sends = 0;
+        wire.Answer = request =>
+        {
+            // The first send is the handshake, the second the subscription.
+            if (request.Method == HttpMethod.Post && !request.RequestUri!.AbsolutePath.EndsWith("/negotiate") && ++sends == 2)
+            {
+                cancel.Cancel();
+            }
+
+            return null;
+        };
+
+        await Assert.ThrowsAnyAsync<OperationCanceledException>(() => client.SubscribeAsync(["alarm"], cancel.Token).GetAsyncEnumerator(cancel.Token).MoveNextAsync().AsTask());
+
+        Assert.Contains(wire.Requests, r => r.Method == HttpMethod.Delete);
     }
 
     [Fact]
@@ -95,5 +195,36 @@ public class LiveJobTests(StandIn standIn) : IClassFixture<StandIn>
         Assert.True(again.IsDuplicate);
         Assert.Equal(eventId, again.Event.EventId);
         await Assert.ThrowsAsync<ArgumentException>(() => client.PublishAsync(new Rpc.PublishEventRequest { TtlDays = -1 }));
+    }
+
+    /// <summary>A new token on each call, as a provider renewing short-lived tokens gives.</summary>
+    private sealed class CountingTokens : IDravonixAccessTokenProvider
+    {
+        private int _issued;
+
+        public Task<string> GetAccessTokenAsync(CancellationToken cancellationToken = default) =>
+            Task.FromResult($"token-{Interlocked.Increment(ref _issued)}");
+    }
+
+    /// <summary>
+    /// The hub's requests on their way to the stand-in: each is recorded, and <see cref="Answer"/>
+    /// may answer or fail one in the server's place.
+    /// </summary>
+    private sealed class HubWire(StandIn standIn)
+    {
+        public ConcurrentQueue<(HttpMethod Method, string? Token)> Requests { get; } = new();
+
+        public Func<HttpRequestMessage, HttpResponseMessage?> Answer { get; set; } = _ => null;
+
+        public HttpMessageHandler Create() => new Handler(this, standIn.Server.CreateHandler());
+
+        private sealed class Handler(HubWire wire, HttpMessageHandler inner) : DelegatingHandler(inner)
+        {
+            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+            {
+                wire.Requests.Enqueue((request.Method, request.Headers.Authorization?.Parameter));
+                return wire.Answer(request) is { } answer ? Task.FromResult(answer) : base.SendAsync(request, cancellationToken);
+            }
+        }
     }
 }

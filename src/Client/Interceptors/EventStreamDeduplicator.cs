@@ -12,14 +12,21 @@ namespace Dravonix.Sdk.Streaming.Client.Interceptors;
 public record CacheKey(string tenantId, Guid correlationId, long sequence, DateTimeOffset timestamp);
 /// <summary>
 /// Interceptor that reports whether an event stream has already been seen, keyed by tenant,
-/// correlation id, sequence and timestamp.
+/// correlation id and sequence.
 /// </summary>
 public class EventStreamDeduplicator : IEventStreamInterceptor
 {
     /// <summary>
-    /// CacheKey is a record, so lookups compare all four members by value, the timestamp included.
+    /// How long an entry is kept after the event was first seen.
     /// </summary>
-    private readonly ConcurrentDictionary<CacheKey, EventStream> _cache = new();
+    private static readonly TimeSpan Retention = TimeSpan.FromMinutes(5);
+
+    /// <summary>
+    /// Lookups compare tenant, correlation id and sequence; the timestamp only dates the entry.
+    /// </summary>
+    private readonly ConcurrentDictionary<CacheKey, EventStream> _cache = new(EqualityComparer<CacheKey>.Create(
+        (x, y) => (x?.tenantId, x?.correlationId, x?.sequence) == (y?.tenantId, y?.correlationId, y?.sequence),
+        key => HashCode.Combine(key.tenantId, key.correlationId, key.sequence)));
 
     public Task<bool> OnEventStreamReceivedAsync(CacheKey key)
     {
@@ -49,9 +56,9 @@ public class EventStreamDeduplicator : IEventStreamInterceptor
         foreach (var item in _cache)
         {
             var ageMs = (DateTimeOffset.UtcNow - item.Key.timestamp).TotalMilliseconds;
-            if (ageMs > 0)
+            if (ageMs > Retention.TotalMilliseconds)
             {
-                // Entry is older — safe to remove now
+                // Entry is older than the retention — safe to remove now
                 _cache.TryRemove(item.Key, out _);
             }
         }

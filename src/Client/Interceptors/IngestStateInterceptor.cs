@@ -23,7 +23,8 @@ public class IngestStateInterceptor(
 
         foreach (var error in errors)
         {
-            if (!nonRetryable.ContainsKey(error.Event))
+            var seeded = !nonRetryable.ContainsKey(error.Event);
+            if (seeded)
             {
                 // The first error for an event seeds its entry from its first reason; Errors[0]
                 // must exist or this throws.
@@ -41,11 +42,11 @@ public class IngestStateInterceptor(
             }
 
             var existing = nonRetryable[error.Event];
-            // Only non-retriable errors add their full error list; a retriable one contributes
-            // just the seed entry.
+            // Only non-retriable errors add their full error list, less the first reason when it
+            // seeded the entry; a retriable one contributes just the seed entry.
             if (!error.IsRetriable)
             {
-                existing.Errors.Add(error.Errors);
+                existing.Errors.Add(seeded ? error.Errors.Skip(1) : error.Errors);
             }
         }
 
