@@ -22,14 +22,19 @@ public class LiveJobTests(StandIn standIn) : IClassFixture<StandIn>
     {
         var subscription = client.SubscribeAsync(topics, cancellationToken).GetAsyncEnumerator(cancellationToken);
         var first = subscription.MoveNextAsync().AsTask();
-        while (!first.IsCompleted)
-        {
-            await publish();
-            await Task.WhenAny(first, Task.Delay(200, cancellationToken));
-        }
-
+        await PublishUntilAsync(first, publish, cancellationToken);
         Assert.True(await first);
         return subscription;
+    }
+
+    /// <summary>Publishes every 200 ms until <paramref name="done"/> completes.</summary>
+    private static async Task PublishUntilAsync(Task done, Func<Task> publish, CancellationToken cancellationToken)
+    {
+        while (!done.IsCompleted)
+        {
+            await publish();
+            await Task.WhenAny(done, Task.Delay(200, cancellationToken));
+        }
     }
 
     /// <summary>Publishes until the subscription yields one of the events published here.</summary>
@@ -86,14 +91,9 @@ public class LiveJobTests(StandIn standIn) : IClassFixture<StandIn>
         using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(30));
         await using var subscription = await SubscribedAsync(client, ["alarm"], Publish, timeout.Token);
 
-        var dropped = 0;
-        wire.Answer = request => request.Method == HttpMethod.Get && Interlocked.Exchange(ref dropped, 1) == 0 ? throw new HttpRequestException("The network dropped.") : null;
-        while (Volatile.Read(ref dropped) == 0)
-        {
-            await Publish();
-            await Task.Delay(100, timeout.Token);
-        }
-
+        var dropped = new TaskCompletionSource();
+        wire.Answer = request => request.Method == HttpMethod.Get && dropped.TrySetResult() ? throw new HttpRequestException("The network dropped.") : null;
+        await PublishUntilAsync(dropped.Task, Publish, timeout.Token);
         await ReceiveOwnAsync(subscription, Publish, timeout.Token);
         Assert.NotEqual(wire.Requests.First().Token, wire.Requests.Last().Token);
         timeout.Cancel();
@@ -110,8 +110,8 @@ public class LiveJobTests(StandIn standIn) : IClassFixture<StandIn>
 
         // The next poll answers a close message that allows no reconnect, as a server closing
         // the connection for good sends.
-        var closed = 0;
-        wire.Answer = request => request.Method == HttpMethod.Get && Interlocked.Exchange(ref closed, 1) == 0
+        var closed = new TaskCompletionSource();
+        wire.Answer = request => request.Method == HttpMethod.Get && closed.TrySetResult()
             ? new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent("{\"type\":7}\u001e") }
             : null;
         var ended = Task.Run(async () =>
@@ -120,12 +120,7 @@ public class LiveJobTests(StandIn standIn) : IClassFixture<StandIn>
             {
             }
         });
-        while (!ended.IsCompleted)
-        {
-            await Publish();
-            await Task.WhenAny(ended, Task.Delay(200, timeout.Token));
-        }
-
+        await PublishUntilAsync(ended, Publish, timeout.Token);
         await ended;
     }
 
