@@ -41,9 +41,9 @@ public sealed class EventStreamPublishResponse
     /// </summary>
     public bool IsDuplicate { get; }
 
-    private static EventStream MapToEventStream(Rpc.EventStream? pj)
+    private static EventStream MapToEventStream(Rpc.EventStream? rawEvent)
     {
-        if (pj == null)
+        if (rawEvent == null)
         {
             // An unset message field parses as null, so a reply without the event is treated as an
             // error.
@@ -52,13 +52,13 @@ public sealed class EventStreamPublishResponse
 
         return new EventStream
         {
-            TenantId = pj.TenantId,
-            EventId = pj.EventId,
-            EventType = pj.EventType,
-            SourceId = pj.SourceId,
-            Payload = pj.Payload,
-            Metadata = pj.Metadata,
-            TtlDays = pj.TtlDays
+            TenantId = rawEvent.TenantId,
+            EventId = rawEvent.EventId,
+            EventType = rawEvent.EventType,
+            SourceId = rawEvent.SourceId,
+            Payload = rawEvent.Payload,
+            Metadata = rawEvent.Metadata,
+            TtlDays = rawEvent.TtlDays
         };
     }
 }

@@ -19,16 +19,16 @@ public class IngestStateInterceptor(
     {
         // Holds every event that has any error, retriable or not; being present here is what marks
         // an event as failed below.
-        var nonRetryable = new Dictionary<IngestEvent, ErrorResult>();
+        var failures = new Dictionary<IngestEvent, ErrorResult>();
 
         foreach (var error in errors)
         {
-            var seeded = !nonRetryable.ContainsKey(error.Event);
+            var seeded = !failures.ContainsKey(error.Event);
             if (seeded)
             {
                 // The first error for an event seeds its entry from its first reason; Errors[0]
                 // must exist or this throws.
-                nonRetryable[error.Event] = new()
+                failures[error.Event] = new()
                 {
                     Errors = { new Error()
                     {
@@ -41,7 +41,7 @@ public class IngestStateInterceptor(
                 };
             }
 
-            var existing = nonRetryable[error.Event];
+            var existing = failures[error.Event];
             // Only non-retriable errors add their full error list, less the first reason when it
             // seeded the entry; a retriable one contributes just the seed entry.
             if (!error.IsRetriable)
@@ -53,7 +53,7 @@ public class IngestStateInterceptor(
         foreach (var ingestedEvent in recentEvents)
         {
             //not in the error list (IE: previously errored) means it was successfully ingested.
-            if (!nonRetryable.ContainsKey(ingestedEvent))
+            if (!failures.ContainsKey(ingestedEvent))
             {
                 // Guid.Parse throws on a malformed correlation id, so events must reach here
                 // already stamped with a valid one.
@@ -65,7 +65,7 @@ public class IngestStateInterceptor(
             else
             {
                 var key = new CacheKey(ingestedEvent.Event.tenantId, Guid.Parse(ingestedEvent.Event.correlationid), ingestedEvent.Event.Sequence, ingestedEvent.Timestamp);
-                var response = nonRetryable[ingestedEvent];
+                var response = failures[ingestedEvent];
                 await cachedEventProcessor.MarkFailureAsync(key, response.Errors);
                 await cachedResponseProcessor.MarkFailureAsync(key, response);
             }
