@@ -40,7 +40,7 @@ public static class BinaryPayloadChunkHelper
         // Example: 10000 bytes with 4000-byte chunks gives (10000 + 3999) / 4000 = 3 chunks, of
         // 4000, 4000 and 2000 bytes. An empty payload gives 0.
         var totalChunks = (totalLength + chunkSizeBytes - 1) / chunkSizeBytes; // ceiling division
-        var chunks = new List<BinaryPayloadChunk>((int) totalChunks);
+        var chunks = new List<BinaryPayloadChunk>(totalChunks);
         long logicalOffset = 0;
         var chunkIndex = 0;
 

@@ -130,18 +130,15 @@ public sealed class HubStreamSubscriptionChannel : IStreamSubscriptionChannel
         hub.Reconnected += _ => hub.InvokeAsync<HubSubscriptionPayload>("Subscribe", eventTypes, cancellationToken);
 
         // Awaiting the invocation means a server-side rejection surfaces as an exception before
-        // any event is yielded.
-        var subscription = await hub.InvokeAsync<HubSubscriptionPayload>(
+        // any event is yielded. The subscription payload is unused beyond confirming the server
+        // accepted it; the hub streams events through the registered callbacks.
+        await hub.InvokeAsync<HubSubscriptionPayload>(
             "Subscribe",
             eventTypes,
             cancellationToken).ConfigureAwait(false);
 
         try
         {
-            // Subscription payload intentionally unused beyond confirming the server
-            // accepted it; the hub streams events through the registered callbacks.
-            _ = subscription;
-
             // The finally block runs when the caller stops enumerating or cancellation ends the
             // read; the using declaration disposes the connection then, or when starting or
             // subscribing throws. The connection therefore lives only as long as the enumeration.

@@ -65,8 +65,7 @@ public sealed class RpcStreamSubscriptionChannel : IStreamSubscriptionChannel
         using var call = client.Subscribe(request, headers, cancellationToken: cancellationToken);
         while (await call.ResponseStream.MoveNext(cancellationToken).ConfigureAwait(false))
         {
-            var current = call.ResponseStream.Current;
-            yield return ToStreamEvent(current);
+            yield return ToStreamEvent(call.ResponseStream.Current);
         }
     }
 

@@ -36,7 +36,7 @@ public class EventStreamDeduplicator : IEventStreamInterceptor
     }
     public Task<bool> OnEventStreamReceivedAsync(string tenantId, Guid correlationId, long sequence)
     {
-        return Task.FromResult((UpdateCache(new() { tenantId = tenantId, correlationid = correlationId.ToString(), Sequence = sequence })));
+        return Task.FromResult(UpdateCache(new() { tenantId = tenantId, correlationid = correlationId.ToString(), Sequence = sequence }));
     }
 
     public Task<bool> IsDuplicateAsync(EventStream eventStream)

@@ -7,7 +7,7 @@ namespace Dravonix.Sdk.Streaming.Client.Interceptors;
 
 public class EventStreamSequenceStamper : IEventStreamPreProcessInterceptor
 {
-    private IdempotencyStore store = null!;
+    private IdempotencyStore store;
     private static string Prefix = "dravonix::eventStreamsequence::";
 
     public EventStreamSequenceStamper(StorageOptions options)
