@@ -30,7 +30,7 @@ public class BinaryPayloadChunkHelperTests
     {
         Assert.Equal((0, 2), BinaryPayloadChunkHelper.ComputeChunkSpan(42, 3_000, 2_000, 4_000));
         Assert.Equal((2, 1), BinaryPayloadChunkHelper.ComputeChunkSpan(42, 8_000, 2_000, 4_000));
-        Assert.Equal((1, 1), BinaryPayloadChunkHelper.ComputeChunkSpan(42, 4_058, 1_000));
+        Assert.Equal((1, 1), BinaryPayloadChunkHelper.ComputeChunkSpan(42, BinaryPayloadChunkHelper.MaxChunkSizeBytes, 1_000));
         Assert.Throws<ArgumentException>(() => BinaryPayloadChunkHelper.ComputeChunkSpan(42, 0, 0, 4_000));
     }
 
