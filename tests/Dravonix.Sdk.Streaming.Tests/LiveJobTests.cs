@@ -131,6 +131,7 @@ public class LiveJobTests(StandIn standIn) : IClassFixture<StandIn>
         var client = Client(new HubStreamSubscriptionChannelFactory(standIn.Options, standIn, wire.Create));
         using var cancel = new CancellationTokenSource(TimeSpan.FromSeconds(30));
         var sends = 0;
+        var closed = false;
         wire.Answer = request =>
         {
             // The first send is the handshake, the second the subscription.
@@ -139,12 +140,15 @@ public class LiveJobTests(StandIn standIn) : IClassFixture<StandIn>
                 cancel.Cancel();
             }
 
+            // Stopping sends a close message (type 7) and then a DELETE, unless the server ends the
+            // poll on the close first; either one shows the connection was closed.
+            closed |= request.Method == HttpMethod.Delete || request.Content?.ReadAsStringAsync().Result.Contains("\"type\":7") == true;
             return null;
         };
 
         await Assert.ThrowsAnyAsync<OperationCanceledException>(() => client.SubscribeAsync(["alarm"], cancel.Token).GetAsyncEnumerator(cancel.Token).MoveNextAsync().AsTask());
 
-        Assert.Contains(wire.Requests, r => r.Method == HttpMethod.Delete);
+        Assert.True(closed);
     }
 
     [Fact]
